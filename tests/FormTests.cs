@@ -35,7 +35,7 @@ public class FormTests : IDisposable
 
     private string State => File.ReadAllText(connections);
 
-    private static string File2(string state) => Connection + "=" + state + Environment.NewLine + "Office=enabled" + Environment.NewLine;
+    private static string ConnectionFile(string state) => Connection + "=" + state + Environment.NewLine + "Office=enabled" + Environment.NewLine;
 
     private static void Invoke(object target, Type type, string method, params object[] args) =>
         type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
@@ -44,7 +44,7 @@ public class FormTests : IDisposable
     /// not to, and raises the form's own timer1_Tick within the same second.</summary>
     private void RunSchedule(string action, string state, string connection = Connection, bool start = true, string clearDay = null)
     {
-        File.WriteAllText(connections, File2(state));
+        File.WriteAllText(connections, ConnectionFile(state));
         Find<TextBox>("txtConnection").Text = connection;
         Find<CheckBox>("chk" + action).Checked = true;
         Find<CheckBox>("chkDaily").Checked = true;
@@ -116,12 +116,12 @@ public class FormTests : IDisposable
     public void ScheduledEnableEnablesConnection()
     {
         RunSchedule("Enable", "disabled");
-        Assert.Equal(File2("enabled"), State);
+        Assert.Equal(ConnectionFile("enabled"), State);
         Assert.EndsWith("Action: [ Enable ]  :: Enabling connection...", LogLines[1]);
         Assert.EndsWith("Action: [ Enable ]  :: Connection enabled successfully.", LogLines[2]);
 
         RunSchedule("Enable", "enabled", start: false);
-        Assert.Equal(File2("enabled"), State);
+        Assert.Equal(ConnectionFile("enabled"), State);
         Assert.EndsWith("Action: [ Enable ]  :: Connection is already enabled.", LogLines.Last());
     }
 
@@ -129,12 +129,12 @@ public class FormTests : IDisposable
     public void ScheduledDisableDisablesConnection()
     {
         RunSchedule("Disable", "enabled");
-        Assert.Equal(File2("disabled"), State);
+        Assert.Equal(ConnectionFile("disabled"), State);
         Assert.EndsWith("Action: [ Disable ]  :: Disabling connection...", LogLines[1]);
         Assert.EndsWith("Action: [ Disable ]  :: Connection disabled successfully.", LogLines[2]);
 
         RunSchedule("Disable", "disabled", start: false);
-        Assert.Equal(File2("disabled"), State);
+        Assert.Equal(ConnectionFile("disabled"), State);
         Assert.EndsWith("Action: [ Disable ]  :: Connection is already disabled.", LogLines.Last());
     }
 
@@ -144,7 +144,7 @@ public class FormTests : IDisposable
         var wait = Stopwatch.StartNew();
         RunSchedule("Reset", "enabled");
         Assert.True(wait.ElapsedMilliseconds >= 5000);
-        Assert.Equal(File2("enabled"), State);
+        Assert.Equal(ConnectionFile("enabled"), State);
         string[] expected =
         {
             " :: Connection is being reset.",
@@ -164,7 +164,7 @@ public class FormTests : IDisposable
         RunSchedule("Enable", "disabled", start: false);
         Find<Button>("butAction").PerformClick();
         RunSchedule("Enable", "disabled", start: false, clearDay: "chk" + DateTime.Today.DayOfWeek.ToString().Substring(0, 3));
-        Assert.Equal(File2("disabled"), State);
+        Assert.Equal(ConnectionFile("disabled"), State);
         Assert.Single(LogLines);
     }
 
@@ -193,7 +193,7 @@ public class FormTests : IDisposable
             WithSetting("DisableVerbName", "&Deaktivieren", () => RunSchedule("Disable", "enabled", start: false)));
         closer.Dispose();
         Assert.True(shown);
-        Assert.Equal(File2("enabled"), State);
+        Assert.Equal(ConnectionFile("enabled"), State);
         Assert.Equal(3, Log.Items.Count);
     }
 }
