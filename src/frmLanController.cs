@@ -79,10 +79,7 @@ namespace LANController
                     {
                         if (StrAction == "Enable")
                         {
-                            // This compares against the literal text "Disa&ble" rather than
-                            // Properties.Settings.Default.DisableVerbName. Changing that setting
-                            // alone therefore does not change how this branch decides.
-                            if (enableDisableVerb.Name == "Disa&ble")
+                            if (enableDisableVerb.Name == Properties.Settings.Default.DisableVerbName)
                             {
                                 lbLog.Items.Add(DateTime.Now.ToString() + "  Action: [ " + StrAction + " ]  :: Connection is already enabled.");
                                 
@@ -99,7 +96,7 @@ namespace LANController
                         }
                         else
                         {
-                            if (enableDisableVerb.Name == "Disa&ble")
+                            if (enableDisableVerb.Name == Properties.Settings.Default.DisableVerbName)
                             {
                                 lbLog.Items.Add(DateTime.Now.ToString() + "  Action: [ " + StrAction + " ]  :: Disabling connection...");
                                 enableDisableVerb.DoIt();
@@ -118,7 +115,7 @@ namespace LANController
                             // Reaching this branch means the enable verb was found. This
                             // comparison is therefore false here, and the else branch enables the
                             // connection.
-                            if (enableDisableVerb.Name == "Disa&ble")
+                            if (enableDisableVerb.Name == Properties.Settings.Default.DisableVerbName)
                             {
                                 lbLog.Items.Add(DateTime.Now.ToString() + "  Action: [ " + StrAction + " ]  :: Connection is already enabled.");
                             }
@@ -133,7 +130,7 @@ namespace LANController
                         {
                             // As above, the verb found here is the enable verb, so a disable
                             // request only logs "already disabled".
-                            if (enableDisableVerb.Name == "Disa&ble")
+                            if (enableDisableVerb.Name == Properties.Settings.Default.DisableVerbName)
                             {
                                 lbLog.Items.Add(DateTime.Now.ToString() + "  Action: [ " + StrAction + " ]  :: Disabling connection...");
                                 enableDisableVerb.DoIt();
@@ -398,12 +395,14 @@ namespace LANController
 
         #region Events and Methods
         /// <summary>
-        /// Runs every second, since the timer interval is 1000 ms. It always refreshes the title
-        /// clock. The schedule is checked only while the button reads "Pause", which is the running
-        /// state.
+        /// Runs once a second: each tick sets the next one for the middle of the next second. It
+        /// always refreshes the title clock. The schedule is checked only while the button reads
+        /// "Pause", which is the running state.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private async void timer1_Tick(object sender, EventArgs e)
         {
+                // A fixed 1000 ms interval drifts, and a second it steps over gets no tick.
+                timer1.Interval = 1500 - DateTime.Now.Millisecond;
 
                 // The bracketed clock on the title bar is refreshed on every tick, whether or not
                 // the schedule is running.
@@ -456,7 +455,6 @@ namespace LANController
                                    }
                                }
                                // The reset check runs after enable and disable in the same tick.
-                               // Its Sleep delays the next tick until the reset has finished.
                                if (chkReset.Checked)
                                {
                                    if (dtReset.Value.Hour == DateTime.Now.Hour)
@@ -466,14 +464,11 @@ namespace LANController
                                            if (dtReset.Value.Second == DateTime.Now.Second)
                                            {
                                                // A reset is a disable, then a 5000 ms pause, then
-                                               // an enable. The Sleep blocks the UI thread, so the
-                                               // form is frozen and no ticks are handled during the
-                                               // pause. Any schedule entry set within about five
-                                               // seconds after the reset time can therefore be
-                                               // skipped.
+                                               // an enable. The pause is awaited, so the form and
+                                               // the ticks go on during it.
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is being reset.");
                                                DoAction("Disable");
-                                               System.Threading.Thread.Sleep(5000);
+                                               await System.Threading.Tasks.Task.Delay(5000);
                                                DoAction("Enable");
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is been reset.");
                                            }
@@ -522,7 +517,7 @@ namespace LANController
                                            {
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is being reset.");
                                                DoAction("Disable");
-                                               System.Threading.Thread.Sleep(5000);
+                                               await System.Threading.Tasks.Task.Delay(5000);
                                                DoAction("Enable");
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is been reset.");
 
@@ -574,7 +569,7 @@ namespace LANController
                                            {
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is being reset.");
                                                DoAction("Disable");
-                                               System.Threading.Thread.Sleep(5000);
+                                               await System.Threading.Tasks.Task.Delay(5000);
                                                DoAction("Enable");
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is been reset.");
                                            }
@@ -622,7 +617,7 @@ namespace LANController
                                            {
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is being reset.");
                                                DoAction("Disable");
-                                               System.Threading.Thread.Sleep(5000);
+                                               await System.Threading.Tasks.Task.Delay(5000);
                                                DoAction("Enable");
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is been reset.");
                                            }
@@ -671,7 +666,7 @@ namespace LANController
                                            {
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is being reset.");
                                                DoAction("Disable");
-                                               System.Threading.Thread.Sleep(5000);
+                                               await System.Threading.Tasks.Task.Delay(5000);
                                                DoAction("Enable");
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is been reset.");
                                            }
@@ -720,7 +715,7 @@ namespace LANController
                                            {
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is being reset.");
                                                DoAction("Disable");
-                                               System.Threading.Thread.Sleep(5000);
+                                               await System.Threading.Tasks.Task.Delay(5000);
                                                DoAction("Enable");
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is been reset.");  
                                            }
@@ -770,7 +765,7 @@ namespace LANController
                                            {
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is being reset.");
                                                DoAction("Disable");
-                                               System.Threading.Thread.Sleep(5000);
+                                               await System.Threading.Tasks.Task.Delay(5000);
                                                DoAction("Enable");
                                                lbLog.Items.Add(DateTime.Now.ToString() + " :: Connection is been reset.");
                                            }

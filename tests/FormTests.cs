@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
@@ -77,6 +78,18 @@ public class FormTests : IDisposable
             Application.DoEvents();
         string[] expected = { DateTime.Now.ToString("HH:mm:ss"), DateTime.Now.AddSeconds(-1).ToString("HH:mm:ss") };
         Assert.Contains(form.Text, expected.Select(time => "LCv1.0, developed by dev@mail.example  [ " + time + " ]"));
+
+        // A busy message loop makes each tick late; no second may go without a tick all the same.
+        var seconds = new List<DateTime>();
+        while (seconds.Count < 6)
+        {
+            Thread.Sleep(300);
+            Application.DoEvents();
+            DateTime shown = DateTime.ParseExact(form.Text.Substring(form.Text.Length - 10, 8), "HH:mm:ss", null);
+            if (!seconds.Contains(shown))
+                seconds.Add(shown);
+        }
+        Assert.All(seconds.Skip(1).Select((second, i) => second - seconds[i]), step => Assert.Equal(TimeSpan.FromSeconds(1), step));
     }
 
     [Fact]
@@ -123,6 +136,22 @@ public class FormTests : IDisposable
         RunSchedule("Enable", "enabled", start: false);
         Assert.Equal(ConnectionFile("enabled"), State);
         Assert.EndsWith("Action: [ Enable ]  :: Connection is already enabled.", LogLines.Last());
+
+        // A shell in another language names its verbs otherwise, and the settings follow it.
+        Environment.SetEnvironmentVariable("SHELL32_ENABLE_VERB", "&Aktivieren");
+        Environment.SetEnvironmentVariable("SHELL32_DISABLE_VERB", "&Deaktivieren");
+        try
+        {
+            WithSetting("EnableVerbName", "&Aktivieren", () =>
+                WithSetting("DisableVerbName", "&Deaktivieren", () => RunSchedule("Enable", "enabled", start: false)));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("SHELL32_ENABLE_VERB", null);
+            Environment.SetEnvironmentVariable("SHELL32_DISABLE_VERB", null);
+        }
+        Assert.Equal(ConnectionFile("enabled"), State);
+        Assert.EndsWith("Action: [ Enable ]  :: Connection is already enabled.", LogLines.Last());
     }
 
     [Fact]
@@ -143,6 +172,8 @@ public class FormTests : IDisposable
     {
         var wait = Stopwatch.StartNew();
         RunSchedule("Reset", "enabled");
+        while (!LogLines.Last().EndsWith(" :: Connection is been reset.") && wait.ElapsedMilliseconds < 10000)
+            Application.DoEvents();
         Assert.True(wait.ElapsedMilliseconds >= 5000);
         Assert.Equal(ConnectionFile("enabled"), State);
         string[] expected =

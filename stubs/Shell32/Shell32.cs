@@ -3,6 +3,8 @@
 // Panel, holds one item, "Network Connections", whose folder lists the connections written in the
 // text file named by the environment variable SHELL32_NETWORK_CONNECTIONS, one a line, as
 // "Local Area Connection=enabled" or "=disabled". No variable or no file: an empty folder.
+// A connection's verb is "En&able" or "Disa&ble", or, as on a shell in another language, the
+// names in the variables SHELL32_ENABLE_VERB and SHELL32_DISABLE_VERB.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -73,7 +75,8 @@ namespace Shell32
 
         public FolderItemVerbs Verbs()
         {
-            return new FolderItemVerbs { new FolderItemVerb(enabled ? "Disa&ble" : "En&able", () => NetworkConnections.Write(Name, !enabled)) };
+            string name = Environment.GetEnvironmentVariable(enabled ? "SHELL32_DISABLE_VERB" : "SHELL32_ENABLE_VERB") ?? (enabled ? "Disa&ble" : "En&able");
+            return new FolderItemVerbs { new FolderItemVerb(name, () => NetworkConnections.Write(Name, !enabled)) };
         }
     }
 
