@@ -234,7 +234,7 @@ namespace LANController
         /// Flips the connection to the opposite state unless butAction.Tag already names the
         /// current state. It pauses 2000 ms after each verb.
         /// </summary>
-        private void DoFoo()
+        private void DoToggle()
         {
             connectionName = txtConnection.Text;
             if (VarifyConnection())
