@@ -171,8 +171,8 @@ namespace LANController
                     Shell32.FolderItemVerb enableDisableVerb;
                     if (IsNetworkConnectionEnabled(networkConnection, out enableDisableVerb))
                     {   
-                        // butAction.Tag is set to "Enable" in the designer, and the code shown
-                        // never changes it.
+                        // butAction.Tag is set to "Enable" in the designer, and no code
+                        // changes it.
                         if (butAction.Tag.ToString() == "Enable")
                         {
                            lbLog.Items.Add(DateTime.Now.ToString() + "  Action: [ " + StrAction + " ]  :: Connection is already enabled.");
